@@ -26,6 +26,7 @@ namespace Survival {
 			ui = obj.GetComponent<UIItem>();
 			ui.sprite.sprite = sprite;
 			ui.playerInventory = playerInv;
+			ui.selfInventoryItem = this;
 			// A count of exactly one shows no number, so single items show only their icon.
 			ui.countLabel.text = _count != 1 ? _count.ToString() : string.Empty;
 		}
