@@ -62,6 +62,7 @@ public static class Scene {
 		string[] words = line.Split(' ');
 		Items.ItemType type;
 		int n;
+		UICraftingItem row;
 		if (words.Length != 2) {
 			return false;
 		} else if ((words[0] == "hit" || words[0] == "shoot") && Enum.TryParse(words[1], out type)) {
@@ -70,8 +71,8 @@ public static class Scene {
 			model.SendMessage(words[0] == "hit" ? "HitTarget" : "BowShot");
 		} else if (words[0] == "select" && int.TryParse(words[1], out n) && n >= 0 && n < inventory.items.Count) {
 			inventory.items[n].ui.OnSelect();
-		} else if (words[0] == "make" && Enum.TryParse(words[1], out type) && inventoryUI.craftingItems.Exists(r => r.craftingItem.type == type)) {
-			inventoryUI.craftingItems.Find(r => r.craftingItem.type == type).OnMakeButton();
+		} else if (words[0] == "make" && Enum.TryParse(words[1], out type) && (row = inventoryUI.craftingItems.Find(r => r.craftingItem.type == type)) != null) {
+			row.OnMakeButton();
 		} else {
 			return false;
 		}
