@@ -65,13 +65,13 @@ namespace Survival {
 		/// </summary>
 		public bool Check () {
 			// With no ingredients the recipe counts as available.
-			bool average = true;
+			bool allAvailable = true;
 			foreach (CraftingIngredient ci in ingredients) {
 				bool ingredientAvailable = ci.Check(playerInventory);
-				if (average)
-					average = ingredientAvailable;
+				if (allAvailable)
+					allAvailable = ingredientAvailable;
 			}
-			available = average;
+			available = allAvailable;
 			return available;
 		}
 
