@@ -39,8 +39,7 @@ namespace Survival {
 			case ItemType.Roof: 	path = "Inventory/Pics/Roof";		break;
 			}
 			
-			Sprite sprite = Resources.Load<Sprite>(path);
-			return sprite;
+			return Resources.Load<Sprite>(path);
 		}
 	}
 }
