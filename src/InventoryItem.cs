@@ -22,7 +22,7 @@ namespace Survival {
 			plural = _plural;
 
 			sprite = Items.SpriteOfItem(_type);
-			GameObject obj = (GameObject)MonoBehaviour.Instantiate(Resources.Load<GameObject>("Inventory/InventoryItem"));
+			GameObject obj = MonoBehaviour.Instantiate(Resources.Load<GameObject>("Inventory/InventoryItem"));
 			ui = obj.GetComponent<UIItem>();
 			ui.sprite.sprite = sprite;
 			ui.playerInventory = playerInv;

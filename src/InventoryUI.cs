@@ -12,7 +12,7 @@ namespace Survival {
 
 		void Start () {
 			for (int i = 0; i < CraftingItem.recipes.Count; i++) {
-				GameObject obj = (GameObject)MonoBehaviour.Instantiate(Resources.Load<GameObject>("Inventory/CraftingItem"));
+				GameObject obj = MonoBehaviour.Instantiate(Resources.Load<GameObject>("Inventory/CraftingItem"));
 				UICraftingItem item = obj.GetComponent<UICraftingItem>();
 				item.Create(CraftingItem.recipes[i], playerInventory);
 				item.ResetUI(-100 * i, 100);

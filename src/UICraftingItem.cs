@@ -52,7 +52,7 @@ namespace Survival {
 			int i = 0;
 			ingredients = new List<CraftingIngredient>();
 			foreach (KeyValuePair<Items.ItemType, int> kv in craftingItem.itemIngredients) {
-				GameObject obj = (GameObject)MonoBehaviour.Instantiate(Resources.Load<GameObject>("Inventory/InventoryItem"));
+				GameObject obj = MonoBehaviour.Instantiate(Resources.Load<GameObject>("Inventory/InventoryItem"));
 				UIItem ui = obj.GetComponent<UIItem>();
 				CraftingIngredient ci = new CraftingIngredient(kv.Key, ui, kv.Value, i++, this.rtform);
 				ingredients.Add(ci);

@@ -12,8 +12,8 @@ namespace UnityEngine {
 		/// Copies a GameObject with all its components; fields that pointed at the original or its
 		/// components point at the copy's, as for a prefab.
 		/// </summary>
-		public static Object Instantiate (Object original) {
-			GameObject source = (GameObject)original;
+		public static T Instantiate<T> (T original) where T : Object {
+			GameObject source = original as GameObject;
 			GameObject copy = new GameObject(source.name);
 			Dictionary<object, object> copies = new Dictionary<object, object> { { source, copy } };
 			foreach (Component c in source.components) {
@@ -30,7 +30,7 @@ namespace UnityEngine {
 					}
 				}
 			}
-			return copy;
+			return copy as T;
 		}
 
 		/// <summary>
