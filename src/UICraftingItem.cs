@@ -122,7 +122,7 @@ namespace Survival {
 		public bool Check (Inventory inventory) {
 			// Green when the player holds at least the required count of this type, red otherwise.
 			this.available = inventory.GetPluralItemCount(type) >= count;
-			this.ingredientUI.countLabel.color = this.available ? new Color(0, 1, 0, 1) : new Color(1, 0, 0, 1);
+			this.ingredientUI.countLabel.color = this.available ? Color.green : Color.red;
 			return this.available;
 		}
 

@@ -116,6 +116,7 @@ namespace UnityEngine {
 	}
 
 	public struct Color {
+		public static readonly Color green = new Color(0, 1, 0, 1), red = new Color(1, 0, 0, 1);
 		public float r, g, b, a;
 
 		public Color (float _r, float _g, float _b, float _a) {
